@@ -1,0 +1,28 @@
+namespace Education.Data
+{
+    // A tile of the second spoke page; its UniqueId prefix picks the tile's template.
+    public class Spoke2DataItem
+    {
+        public Spoke2DataItem(string uniqueId, int colSpan, int rowSpan)
+        {
+            UniqueId = uniqueId;
+            ColSpan = colSpan;
+            RowSpan = rowSpan;
+        }
+        public string UniqueId
+        {
+            get;
+            private set;
+        }
+        public int ColSpan
+        {
+            get;
+            private set;
+        }
+        public int RowSpan
+        {
+            get;
+            private set;
+        }
+    }
+}
