@@ -1,6 +1,5 @@
-// Stand-in for the Windows UI framework (Windows.UI.Xaml), which runs only on Windows. It holds only
-// the members that src/ uses and that a caller needs to drive them: no layout, rendering, XAML
-// loading, events or property metadata.
+// Stand-in for the Windows UI framework (Windows.UI.Xaml), which runs only on Windows: only the
+// members that src/ uses and that a caller needs to drive them.
 using System.Collections.Generic;
 
 namespace Windows.UI.Xaml

@@ -1,6 +1,6 @@
 namespace Education.Data
 {
-    // A hub page tile; its UniqueId prefix picks the tile's template.
+    // A hub page tile, drawn by the tile controls.
     public class HubPageDataItem
     {
         public HubPageDataItem(string uniqueId, int colSpan, int rowSpan)

@@ -1,6 +1,6 @@
 namespace Education.Data
 {
-    // A tile of the first spoke page; its UniqueId prefix picks the tile's template.
+    // A tile of the first spoke page, drawn by the tile controls.
     public class Spoke1DataItem
     {
         public Spoke1DataItem(string uniqueId, int colSpan, int rowSpan)

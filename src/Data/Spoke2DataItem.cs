@@ -1,6 +1,6 @@
 namespace Education.Data
 {
-    // A tile of the second spoke page; its UniqueId prefix picks the tile's template.
+    // A tile of the second spoke page, drawn by the tile controls.
     public class Spoke2DataItem
     {
         public Spoke2DataItem(string uniqueId, int colSpan, int rowSpan)
