@@ -116,9 +116,7 @@ namespace Education.VariableTemplate
         /// </summary>
         protected override void PrepareContainerForItemOverride(DependencyObject element, object item)
         {
-            // The item is dereferenced unchecked, so a null item throws here. The base preparation
-            // runs only inside the three branches, so an item of any other type gets no base
-            // container preparation at all.
+            // The item is dereferenced unchecked, so a null item throws here.
             if (item.GetType() == typeof(Data.HubPageDataItem))
             {
                 Data.HubPageDataItem tile = item as Data.HubPageDataItem;
@@ -141,6 +139,10 @@ namespace Education.VariableTemplate
             element.SetValue(VariableSizedWrapGrid.ColumnSpanProperty, tile.ColSpan);
             element.SetValue(VariableSizedWrapGrid.RowSpanProperty, tile.RowSpan);
             base.PrepareContainerForItemOverride(element, item);
+            }
+            else
+            {
+                base.PrepareContainerForItemOverride(element, item);
             }
         }
 

@@ -83,11 +83,11 @@ public class VariableTilesTests
     }
 
     [Fact]
-    public void AnItemOfAnotherTypeGetsNoSpansAndNoPreparation()
+    public void AnItemOfAnotherTypeGetsNoSpansButBasePreparation()
     {
         GridViewItem container = Container(new DerivedHubItem());
         Assert.Null(container.GetValue(VariableSizedWrapGrid.ColumnSpanProperty));
         Assert.Null(container.GetValue(VariableSizedWrapGrid.RowSpanProperty));
-        Assert.Null(container.Content);
+        Assert.IsType<DerivedHubItem>(container.Content);
     }
 }
