@@ -47,8 +47,8 @@ namespace Education.VariableTemplate
         protected override DataTemplate SelectTemplateCore(object item, DependencyObject container)
         {
 
-            FrameworkElement container2 = container as FrameworkElement;
-            if (item != null && container2 != null)
+            FrameworkElement frameworkElement = container as FrameworkElement;
+            if (item != null && frameworkElement != null)
             {
                 // Each check is an exact type match, not "is". A null UniqueId throws at
                 // StartsWith.
